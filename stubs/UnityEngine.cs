@@ -322,7 +322,7 @@ namespace UnityEngine
         internal static string next;
 
         /// <summary>
-        /// Drops the current scene and builds the named one; its behaviours start at once.
+        /// Drops the current scene and builds the named one, whose first frame runs at once.
         /// </summary>
         public static void Load(string name)
         {
@@ -332,7 +332,7 @@ namespace UnityEngine
             scene = name;
             Debug.Log("Scene " + name);
             build(name);
-            Start();
+            Frame(0);
         }
 
         /// <summary>
@@ -342,7 +342,14 @@ namespace UnityEngine
         public static void Frame(float seconds)
         {
             clock += seconds * Time.timeScale;
-            Start();
+            foreach (var script in All())
+            {
+                if (!script.started && Live(script))
+                {
+                    script.started = true;
+                    Send(script, "Start");
+                }
+            }
             foreach (var script in All())
             {
                 if (script.started && Live(script))
@@ -434,18 +441,6 @@ namespace UnityEngine
             AudioListener.volume = 1;
             Application.quit = false;
             Application.url = null;
-        }
-
-        static void Start()
-        {
-            foreach (var script in All())
-            {
-                if (!script.started && Live(script))
-                {
-                    script.started = true;
-                    Send(script, "Start");
-                }
-            }
         }
 
         static List<MonoBehaviour> All()
