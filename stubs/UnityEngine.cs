@@ -122,7 +122,7 @@ namespace UnityEngine
         public string tag = "Untagged";
         public bool activeSelf = true;
         public Transform transform;
-        public List<Component> components = new List<Component>();
+        internal List<Component> components = new List<Component>();
 
         /// <summary>
         /// A new object of the current scene, under parent when one is given.
