@@ -390,13 +390,12 @@ namespace UnityEngine
             var colliderB = b.GetComponent<Collider>();
             if (colliderA != null && colliderB != null && a.activeInHierarchy && b.activeInHierarchy)
             {
-                foreach (var script in a.components.OfType<MonoBehaviour>().ToList())
+                foreach (var (self, other) in new[] { (a, colliderB), (b, colliderA) })
                 {
-                    Send(script, "OnTriggerEnter", colliderB);
-                }
-                foreach (var script in b.components.OfType<MonoBehaviour>().ToList())
-                {
-                    Send(script, "OnTriggerEnter", colliderA);
+                    foreach (var script in self.components.OfType<MonoBehaviour>().ToList())
+                    {
+                        Send(script, "OnTriggerEnter", other);
+                    }
                 }
             }
         }
