@@ -46,7 +46,6 @@ namespace UnityEngine
     public class Component
     {
         public GameObject gameObject;
-        public Transform transform => gameObject.transform;
         public string name => gameObject.name;
         public string tag => gameObject.tag;
 
