@@ -59,12 +59,12 @@ public class changetruck : MonoBehaviour
 
 
     /// <summary>
-    /// Previous truck. It wraps 1 to 3, so pressing it from 1 shows pak.
+    /// Previous truck. It wraps 1 to 3, so pressing it from 1, or before any choice (0), shows pak.
     /// </summary>
     public void changetruck2()
     {
         trucknum -= 1;
-        if (trucknum == 0)
+        if (trucknum < 1)
         {
             trucknum = 3;
         }

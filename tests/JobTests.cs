@@ -244,7 +244,9 @@ public class JobTests
     [Fact]
     public void TruckChoiceWrapsAndShowsOneModel()
     {
-        changetruck.trucknum = 3;
+        Engine.Load("NewDemo");
+        Get<changetruck>().changetruck2();
+        Assert.Equal(3, changetruck.trucknum);
         Engine.Load("mainmenu");
         var models = Get<changetruck>();
         Assert.Equal(1, changetruck.trucknum);
