@@ -39,7 +39,7 @@ public class gameover : MonoBehaviour {
 
     void OnTriggerEnter(Collider other)
     {
-        if (other.name == "road" || other.name == "road" || other.name == "Terrain")
+        if (other.name == "road" || other.name == "Terrain")
         {
             Admob.Instance().removeBanner("LEFT");
             // The ad order here starts with Heyzap, unlike the pause and mission-complete scripts.
