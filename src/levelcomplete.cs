@@ -69,8 +69,8 @@ public class levelcomplete : MonoBehaviour
         {
             // As the last choice, the AdMob interstitial is shown and the next one is loaded
             // straight away.
-            admob.Admob.Instance().showInterstitial();
-            admob.Admob.Instance().loadInterstitial();
+            Admob.Instance().showInterstitial();
+            Admob.Instance().loadInterstitial();
         }
         
         
