@@ -47,14 +47,14 @@ public class loadbox : MonoBehaviour
         yield return new WaitForSeconds(1.5f);
         // Making the body kinematic and switching the controller off keep the truck from moving
         // while the load appears.
-        car.gameObject.GetComponent<Rigidbody>().isKinematic = true;
-        car.gameObject.GetComponent<RCCCarControllerV2>().enabled = false;
+        car.GetComponent<Rigidbody>().isKinematic = true;
+        car.GetComponent<RCCCarControllerV2>().enabled = false;
         load.SetActive(true);
         // The truck is held for 3 s in total after the load appears.
         yield return new WaitForSeconds(1);
         yield return new WaitForSeconds(2);
-        car.gameObject.GetComponent<RCCCarControllerV2>().enabled = true;
-        car.gameObject.GetComponent<Rigidbody>().isKinematic = false;
+        car.GetComponent<RCCCarControllerV2>().enabled = true;
+        car.GetComponent<Rigidbody>().isKinematic = false;
         fade.SetActive(false);
         // This must come last, because deactivating this object stops coroutines running on it. It
         // also stops the bay from loading the truck again.
